@@ -136,7 +136,10 @@ namespace Wamp_Server_Host_Manager
                         MessageBox.Show("Apache folder not valid!", "Not found!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         wampServer_getApachePath();
                     }
-                    wampServer_apachePath += apacheplacerholder;
+                    else
+                    {
+                        wampServer_apachePath += apacheFolder;
+                    }
                 }
             }
             else
@@ -225,8 +228,8 @@ namespace Wamp_Server_Host_Manager
                                 virtualHost.DocumentRoot = documentRoot;
                             }
 
-                            // Options, AllowOverride and Require are kept only inside a Directory
-                            // block within a host, and only as whole trimmed lines. Each is parsed
+                            // Options, Allow, AllowOverride, Require and Order are kept only inside
+                            // a Directory block within a host, and only as whole trimmed lines. Each is parsed
                             // again later by loadHost.
                             if (directoryIsOn)
                             {
@@ -244,6 +247,16 @@ namespace Wamp_Server_Host_Manager
                                 {
                                     string directory_require = line.Trim();
                                     virtualHost.DirectoryProps.Add(directory_require);
+                                }
+                                if (line.Trim().StartsWith("Allow "))
+                                {
+                                    string directory_allow = line.Trim();
+                                    virtualHost.DirectoryProps.Add(directory_allow);
+                                }
+                                if (line.Trim().StartsWith("Order "))
+                                {
+                                    string directory_order = line.Trim();
+                                    virtualHost.DirectoryProps.Add(directory_order);
                                 }
                             }
                         }
@@ -298,7 +311,7 @@ namespace Wamp_Server_Host_Manager
                     foreach (string prop in host.DirectoryProps)
                     {
                         // Each stored property is split on spaces. The first word picks the case,
-                        // and the second word is the value used by AllowOverride, Order and Allow.
+                        // and the second word is the value used by AllowOverride and Order.
                         // A property with no space has no second word.
                         string propType = prop.Split(' ')[0];
                         string propVal = prop.Split(' ')[1];
@@ -362,7 +375,7 @@ namespace Wamp_Server_Host_Manager
                                 }
                                 break;
                             case "Allow":
-                                AllowBox.Text = propVal.Replace("from", "").Trim();
+                                AllowBox.Text = prop.Replace("Allow from", "").Trim();
                                 break;
                             case "Order":
                                 bool order_removed = false;
@@ -431,10 +444,10 @@ namespace Wamp_Server_Host_Manager
                 vhost.ServerName = editHost_name_txtbx.Text;
                 vhost.ServerAlias = editHost_alias_txtbx.Text;
                 vhost.DocumentRoot = editHost_path_txtbx.Text;
-                // The address box is expected to read "host:port", for example "*:80" gives "*"
-                // and "80".
+                // The address box reads "host:port", for example "*:80" gives "*" and "80". With
+                // no colon, as in "*", the port stays null.
                 vhost.HostName = editHost_ip_txtbx.Text.Split(':')[0];
-                vhost.PortNumber = editHost_ip_txtbx.Text.Split(':')[1];
+                vhost.PortNumber = editHost_ip_txtbx.Text.Contains(":") ? editHost_ip_txtbx.Text.Split(':')[1] : null;
 
                 string temp_optionsIndexes = checkBoxOptions_Indexes.Checked ? "+Indexes " : "";
                 string temp_optionsIncludes = checkBoxOptions_Includes.Checked ? "+Includes " : "";
@@ -529,13 +542,13 @@ namespace Wamp_Server_Host_Manager
             status_label.Text = "Status: " + text;
         }
         /// <summary>
-        /// The first character is upper-cased and every leading copy of that character is removed.
-        /// For example, "aab" becomes "Ab". The text must not be empty, because First() throws on
+        /// The first character is upper-cased and the rest is kept. For example, "aab" becomes
+        /// "Aab". The text must not be empty, because First() throws on
         /// an empty string.
         /// </summary>
         public string firstToUpper(string text)
         {
-            return text.First().ToString().ToUpper() + text.TrimStart(text.First());
+            return text.First().ToString().ToUpper() + text.Substring(1);
         }
         /// <summary>
         /// The check is case-insensitive and rejects any text that contains one of the listed
