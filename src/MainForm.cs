@@ -228,9 +228,9 @@ namespace Wamp_Server_Host_Manager
                                 virtualHost.DocumentRoot = documentRoot;
                             }
 
-                            // Options, Allow, AllowOverride, Require and Order are kept only inside
-                            // a Directory block within a host, and only as whole trimmed lines. Each is parsed
-                            // again later by loadHost.
+                            // Options, Allow, AllowOverride, Require and Order are kept only inside a
+                            // Directory block within a host, and only as whole trimmed lines. Each is
+                            // parsed again later by loadHost.
                             if (directoryIsOn)
                             {
                                 if (line.Trim().StartsWith("Options "))
@@ -543,8 +543,7 @@ namespace Wamp_Server_Host_Manager
         }
         /// <summary>
         /// The first character is upper-cased and the rest is kept. For example, "aab" becomes
-        /// "Aab". The text must not be empty, because First() throws on
-        /// an empty string.
+        /// "Aab". The text must not be empty, because First() throws on an empty string.
         /// </summary>
         public string firstToUpper(string text)
         {
