@@ -407,8 +407,8 @@ namespace Wamp_Server_Host_Manager
         }
         public void hostManager_removeHost(string hostName)
         {
-            // localhost can never be removed. Even so, the server is still stopped, the files
-            // rewritten and the server restarted below, including when the user cancels.
+            // localhost can never be removed. The server is stopped, the files rewritten and the
+            // server restarted only when a host was removed.
             if (hostName == "localhost")
             {
                 MessageBox.Show("You can not remove localhost from your virtual hosts.", "Localhost stays.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -420,13 +420,13 @@ namespace Wamp_Server_Host_Manager
                 hostsList.Remove(vhost);
 
                 MessageBox.Show(firstToUpper(hostName) + " was successfully removed!", "Removed Successfully!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                // The server processes are stopped before the files are rewritten and started
+                // again afterwards, so the new configuration is read on start.
+                wampServer_shutdown();
+                hostManager_updateHostFiles();
+                wampServer_start();
+                hostManager_loadHosts();
             }
-            // The server processes are stopped before the files are rewritten and started again
-            // afterwards, so the new configuration is read on start.
-            wampServer_shutdown();
-            hostManager_updateHostFiles();
-            wampServer_start();
-            hostManager_loadHosts();
         }
         public bool hostmanager_save(string saveHostName)
         {
@@ -499,6 +499,18 @@ namespace Wamp_Server_Host_Manager
         {
             string wampAndApachePath = wampServer_path + wampServer_apachePath + wampServer_vhostsFile;
 
+            // The hosts file is deleted first, so a failure there, for example without
+            // administrator rights, leaves the vhosts file as it was.
+            try
+            {
+                File.Delete(wampServer_driversFile);
+            }
+            catch
+            {
+                MessageBox.Show("Failed to remove the old hosts file!", "Failed to save!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+
             try
             {
                 File.Delete(wampAndApachePath);
@@ -509,19 +521,7 @@ namespace Wamp_Server_Host_Manager
                 return false;
             }
 
-            // The vhosts header is written before the hosts file is touched, so a failure deleting
-            // the hosts file leaves the vhosts file holding only its header.
             File.AppendAllText(wampAndApachePath, VirtualHost.TemplateTop());
-
-            try
-            {
-                File.Delete(wampServer_driversFile);
-            }
-            catch
-            {
-                MessageBox.Show("Failed to remove the old hosts file!", "Failed to save!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                return false;
-            }
 
             File.AppendAllText(wampServer_driversFile, VirtualHost.ToDriveHostTemplateTop());
 
@@ -746,10 +746,14 @@ namespace Wamp_Server_Host_Manager
             }
 
             // A duplicate is detected by an exact, case-sensitive match against the names in the
-            // list box.
+            // list box. Retry asks for a name again.
             if (virtualHostsList.Items.Contains(nameInput))
             {
-                MessageBox.Show("The virtual host you are trying to create does already exists...", "Host Exists!", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand);
+                if (MessageBox.Show("The virtual host you are trying to create does already exists...", "Host Exists!", MessageBoxButtons.RetryCancel, MessageBoxIcon.Hand) == DialogResult.Retry)
+                {
+                    new_host_btn_Click(sender, e);
+                    return;
+                }
             }
             else if(nameInput != "")
             {

@@ -40,10 +40,9 @@ namespace Wamp_Server_Host_Manager
         public string ToTemplate()
         {
             StringBuilder strBuilder = new StringBuilder();
-            // With PortNumber null the header holds only HostName, e.g. "*" gives "<VirtualHost
-            // *>"; with "80" it gives "<VirtualHost *:80>". An empty string is not treated as null
-            // here, so "" yields "*:".
-            strBuilder.Append("<VirtualHost " + ((PortNumber == null) ? HostName : (HostName + ":" + PortNumber)) + ">" + Environment.NewLine);
+            // With PortNumber null or empty the header holds only HostName, e.g. "*" gives
+            // "<VirtualHost *>"; with "80" it gives "<VirtualHost *:80>".
+            strBuilder.Append("<VirtualHost " + (isNullOrEmpty(PortNumber) ? HostName : (HostName + ":" + PortNumber)) + ">" + Environment.NewLine);
             strBuilder.Append(string.Format("\tServerName {0}", ServerName) + Environment.NewLine);
             if (!isNullOrEmpty(ServerAlias))
             {

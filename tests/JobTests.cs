@@ -74,15 +74,22 @@ namespace Wamp_Server_Host_Manager.Tests
         }
 
         [Fact]
-        public void SaveWithAnEmptyPathWritesNothing()
+        public void SaveWithAnEmptyPathOrAHostsFileThatCannotBeDeletedWritesNothing()
         {
             string vhosts = File.ReadAllText(Vhosts);
+            // A folder in its place cannot be deleted, like the hosts file without administrator rights.
+            Directory.CreateDirectory(HostsFile + "/in-use");
             Answer("Enter Path", "OK");
+            Answer("Failed to save!", "OK");
             Run(form =>
             {
                 Select(form, "llama.test");
+                string path = Get<TextBox>(form, "editHost_path_txtbx").Text;
                 Get<TextBox>(form, "editHost_path_txtbx").Text = "";
                 Click(form, "btn_save");
+                Get<TextBox>(form, "editHost_path_txtbx").Text = path;
+                Click(form, "btn_save");
+                Assert.Equal("Status: WampServer stopped! (Save failed)", Get<Label>(form, "status_label").Text);
             });
             Assert.Equal(vhosts, File.ReadAllText(Vhosts));
             Assert.False(File.Exists(HostsFile));
@@ -128,16 +135,22 @@ namespace Wamp_Server_Host_Manager.Tests
         [Fact]
         public void RemoveTakesTheHostOutOfTheListAndBothFilesButKeepsLocalhost()
         {
+            string vhosts = File.ReadAllText(Vhosts);
+            Process server = Process.Start(Wamp + "/wampmanager.exe");
+            Answer("Remove Virtual Host?", "No");
+            Answer("Localhost stays.", "OK");
             Answer("Remove Virtual Host?", "Yes");
             Answer("Removed Successfully!", "OK");
-            Answer("Localhost stays.", "OK");
             Run(form =>
             {
                 Select(form, "llama.test");
                 Click(form, "remove_host_btn");
-                Assert.Equal(new[] { "localhost", "kiwi.test" }, Get<ListBox>(form, "virtualHostsList").Items.Cast<string>());
-
                 Select(form, "localhost");
+                Click(form, "remove_host_btn");
+                Assert.Equal(vhosts, File.ReadAllText(Vhosts));
+                Assert.False(server.HasExited);
+
+                Select(form, "llama.test");
                 Click(form, "remove_host_btn");
                 Assert.Equal(new[] { "localhost", "kiwi.test" }, Get<ListBox>(form, "virtualHostsList").Items.Cast<string>());
             });
