@@ -117,18 +117,18 @@ namespace Wamp_Server_Host_Manager
         {
             if (Directory.Exists(wampServer_path + wampServer_apachePath))
             {
-                string apacheplacerholder = "";
+                string foundApacheFolder = "";
                 string[] dirs = Directory.GetDirectories(wampServer_path + wampServer_apachePath);
                 foreach (string path in dirs)
                 {
-                    var dirname = path.Split('\\');
-                    apacheplacerholder = dirname[dirname.Length - 1];
-                    apache_label.Text += apacheplacerholder;
-                    wampServer_apachePath += apacheplacerholder;
+                    var pathParts = path.Split('\\');
+                    foundApacheFolder = pathParts[pathParts.Length - 1];
+                    apache_label.Text += foundApacheFolder;
+                    wampServer_apachePath += foundApacheFolder;
                     break;
                 }
                 // This runs only when bin\apache has no subfolders.
-                if (apacheplacerholder == "")
+                if (foundApacheFolder == "")
                 {
                     string apacheFolder = Microsoft.VisualBasic.Interaction.InputBox("Please enter the Apache folder name!\n\nInside: " + wampServer_path + wampServer_apachePath, "Could not find Apache path automatically...", "apache2.4.27");
                     if (!Directory.Exists(wampServer_path + wampServer_apachePath + apacheFolder))
@@ -342,22 +342,22 @@ namespace Wamp_Server_Host_Manager
                                 }
                                 break;
                             case "AllowOverride":
-                                bool aoverride_removed = false;
+                                bool allowOverride_found = false;
                                 foreach (string o in AllowOverrideBox.Items)
                                 {
                                     if (o.ToLower() == propVal.ToLower())
                                     {
-                                        aoverride_removed = true;
+                                        allowOverride_found = true;
                                         AllowOverrideBox.SelectedItem = o;
                                     }
                                 }
-                                if (!aoverride_removed)
+                                if (!allowOverride_found)
                                 {
                                     MessageBox.Show("Unkown setting for AllowOverride: " + propVal);
                                 }
                                 break;
                             case "Require":
-                                bool require_removed = false;
+                                bool require_found = false;
                                 foreach (string o in RequireBox.Items)
                                 {
                                     // Require is compared on everything after the keyword, because
@@ -365,11 +365,11 @@ namespace Wamp_Server_Host_Manager
                                     // "Require all granted" compares "all granted".
                                     if (o.Trim().ToLower() == prop.Replace(propType, "").Trim().ToLower())
                                     {
-                                        require_removed = true;
+                                        require_found = true;
                                         RequireBox.SelectedItem = o;
                                     }
                                 }
-                                if (!require_removed)
+                                if (!require_found)
                                 {
                                     MessageBox.Show("Unkown setting for Require: " + propVal);
                                 }
@@ -378,16 +378,16 @@ namespace Wamp_Server_Host_Manager
                                 AllowBox.Text = prop.Replace("Allow from", "").Trim();
                                 break;
                             case "Order":
-                                bool order_removed = false;
+                                bool order_found = false;
                                 foreach (string o in OrderBox.Items)
                                 {
                                     if (o.ToLower() == propVal.ToLower())
                                     {
-                                        order_removed = true;
+                                        order_found = true;
                                         OrderBox.SelectedItem = o;
                                     }
                                 }
-                                if (!order_removed)
+                                if (!order_found)
                                 {
                                     MessageBox.Show("Unkown setting for Order: " + propVal);
                                 }
@@ -428,7 +428,7 @@ namespace Wamp_Server_Host_Manager
                 hostManager_loadHosts();
             }
         }
-        public bool hostmanager_save(string saveHostName)
+        public bool hostManager_save(string saveHostName)
         {
             var vhost = hostsList.Where(x => x.ServerName == saveHostName).FirstOrDefault();
             if (vhost != null)
@@ -497,7 +497,7 @@ namespace Wamp_Server_Host_Manager
         /// </summary>
         public bool hostManager_updateHostFiles()
         {
-            string wampAndApachePath = wampServer_path + wampServer_apachePath + wampServer_vhostsFile;
+            string vhostsFilePath = wampServer_path + wampServer_apachePath + wampServer_vhostsFile;
 
             // The hosts file is deleted first, so a failure there, for example without
             // administrator rights, leaves the vhosts file as it was.
@@ -513,7 +513,7 @@ namespace Wamp_Server_Host_Manager
 
             try
             {
-                File.Delete(wampAndApachePath);
+                File.Delete(vhostsFilePath);
             }
             catch
             {
@@ -521,7 +521,7 @@ namespace Wamp_Server_Host_Manager
                 return false;
             }
 
-            File.AppendAllText(wampAndApachePath, VirtualHost.TemplateTop());
+            File.AppendAllText(vhostsFilePath, VirtualHost.TemplateTop());
 
             File.AppendAllText(wampServer_driversFile, VirtualHost.ToDriveHostTemplateTop());
 
@@ -531,7 +531,7 @@ namespace Wamp_Server_Host_Manager
             {
                 File.AppendAllText(wampServer_driversFile, vhost.ToDriveHostTemplate());
 
-                File.AppendAllText(wampAndApachePath, vhost.ToTemplate());
+                File.AppendAllText(vhostsFilePath, vhost.ToTemplate());
             }
 
             return true;
@@ -662,7 +662,7 @@ namespace Wamp_Server_Host_Manager
                     // the status text reports.
                     wampServer_shutdown();
 
-                    if (hostmanager_save(currentHost))
+                    if (hostManager_save(currentHost))
                     {
                         wampServer_start();
                         hostManager_loadHosts();

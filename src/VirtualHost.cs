@@ -138,17 +138,17 @@ namespace Wamp_Server_Host_Manager
         /// <summary>
         /// Tests for null or empty
         /// </summary>
-        /// <param name="l">String to check</param>
+        /// <param name="text">String to check</param>
         /// <returns>True or false</returns>
-        public static bool isNullOrEmpty(string l)
+        public static bool isNullOrEmpty(string text)
         {
-            if (l == null)
+            if (text == null)
             {
                 return true;
             }
             else
             {
-                if (l == string.Empty)
+                if (text == string.Empty)
                     return true;
             }
 
@@ -209,7 +209,7 @@ namespace Wamp_Server_Host_Manager
 
             int length = s1?.Length ?? 0;
 
-            SomeClass.Double(10);
+            SomeClass.TimesFive(10);
             SomeClass c = new SomeClass
             {
                 Result = 9,
@@ -227,15 +227,15 @@ namespace Wamp_Server_Host_Manager
         public int Result { get; set; } = 12;
         public int Input = 0;
 
-        public void do1()
+        public void SetResultToTenTimesInput()
         {
             // Result becomes ten times Input, e.g. Input 12 gives 120.
             Result = Input * 10;
         }
         /// <summary>
-        /// Returns five times the input, e.g. 10 gives 50, despite the method name.
+        /// Returns five times the input, e.g. 10 gives 50.
         /// </summary>
-        public static int Double(int v)
+        public static int TimesFive(int v)
         {
             return v * 5;
         }
