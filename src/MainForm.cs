@@ -40,19 +40,16 @@ namespace Wamp_Server_Host_Manager
         /// </summary>
         public void wampServer_shutdown()
         {
-            Process[] processes = Process.GetProcessesByName("wampmanager");
-            foreach (Process proc in processes)
+            foreach (Process proc in Process.GetProcessesByName("wampmanager"))
             {
                 proc.Kill();
             }
 
-            Process[] processes2 = Process.GetProcessesByName("httpd");
-            foreach (Process proc in processes2)
+            foreach (Process proc in Process.GetProcessesByName("httpd"))
             {
                 proc.Kill();
             }
-            Process[] processes3 = Process.GetProcessesByName("mysqld");
-            foreach (Process proc in processes3)
+            foreach (Process proc in Process.GetProcessesByName("mysqld"))
             {
                 proc.Kill();
             }
@@ -211,21 +208,15 @@ namespace Wamp_Server_Host_Manager
                         {
                             if (line.Trim().StartsWith("ServerName "))
                             {
-                                string servername = line.Trim().Replace("ServerName ", "");
-
-                                virtualHost.ServerName = servername;
+                                virtualHost.ServerName = line.Trim().Replace("ServerName ", "");
                             }
                             if (line.Trim().StartsWith("ServerAlias "))
                             {
-                                string serveralias = line.Trim().Replace("ServerAlias ", "");
-
-                                virtualHost.ServerAlias = serveralias;
+                                virtualHost.ServerAlias = line.Trim().Replace("ServerAlias ", "");
                             }
                             if (line.Trim().StartsWith("DocumentRoot "))
                             {
-                                string documentRoot = line.Trim().Replace("DocumentRoot ", "");
-
-                                virtualHost.DocumentRoot = documentRoot;
+                                virtualHost.DocumentRoot = line.Trim().Replace("DocumentRoot ", "");
                             }
 
                             // Options, Allow, AllowOverride, Require and Order are kept only inside a
@@ -235,28 +226,23 @@ namespace Wamp_Server_Host_Manager
                             {
                                 if (line.Trim().StartsWith("Options "))
                                 {
-                                    string directory_options = line.Trim();
-                                    virtualHost.DirectoryProps.Add(directory_options);
+                                    virtualHost.DirectoryProps.Add(line.Trim());
                                 }
                                 if (line.Trim().StartsWith("AllowOverride "))
                                 {
-                                    string directory_alloworride = line.Trim();
-                                    virtualHost.DirectoryProps.Add(directory_alloworride);
+                                    virtualHost.DirectoryProps.Add(line.Trim());
                                 }
                                 if (line.Trim().StartsWith("Require "))
                                 {
-                                    string directory_require = line.Trim();
-                                    virtualHost.DirectoryProps.Add(directory_require);
+                                    virtualHost.DirectoryProps.Add(line.Trim());
                                 }
                                 if (line.Trim().StartsWith("Allow "))
                                 {
-                                    string directory_allow = line.Trim();
-                                    virtualHost.DirectoryProps.Add(directory_allow);
+                                    virtualHost.DirectoryProps.Add(line.Trim());
                                 }
                                 if (line.Trim().StartsWith("Order "))
                                 {
-                                    string directory_order = line.Trim();
-                                    virtualHost.DirectoryProps.Add(directory_order);
+                                    virtualHost.DirectoryProps.Add(line.Trim());
                                 }
                             }
                         }
@@ -466,15 +452,10 @@ namespace Wamp_Server_Host_Manager
                 }
                 vhost.DirectoryProps.Add("Options " + temp_optionsTotal);
 
-                string temp_allowOverride_Allow = AllowBox.Text;
-                string temp_allowOverride_Require = RequireBox.SelectedItem.ToString();
-                string temp_allowOverride_AllowOverride = AllowOverrideBox.SelectedItem.ToString();
-                string temp_allowOverride_Order = OrderBox.SelectedItem.ToString();
-
-                vhost.DirectoryProps.Add("Allow from " + temp_allowOverride_Allow);
-                vhost.DirectoryProps.Add("Require " + temp_allowOverride_Require);
-                vhost.DirectoryProps.Add("AllowOverride " + temp_allowOverride_AllowOverride);
-                vhost.DirectoryProps.Add("Order " + temp_allowOverride_Order);
+                vhost.DirectoryProps.Add("Allow from " + AllowBox.Text);
+                vhost.DirectoryProps.Add("Require " + RequireBox.SelectedItem.ToString());
+                vhost.DirectoryProps.Add("AllowOverride " + AllowOverrideBox.SelectedItem.ToString());
+                vhost.DirectoryProps.Add("Order " + OrderBox.SelectedItem.ToString());
 
                 if (!hostManager_updateHostFiles())
                 {
@@ -708,8 +689,7 @@ namespace Wamp_Server_Host_Manager
                         editHost_name_txtbx.Enabled = true;
                     }
 
-                    string currentHost = virtualHostsList.SelectedItem.ToString();
-                    hostManager_loadHost(currentHost);
+                    hostManager_loadHost(virtualHostsList.SelectedItem.ToString());
                 }
             }
             else
@@ -729,8 +709,7 @@ namespace Wamp_Server_Host_Manager
         {
             if (virtualHostsList.SelectedItem != null)
             {
-                string currentHost = virtualHostsList.SelectedItem.ToString();
-                hostManager_removeHost(currentHost);
+                hostManager_removeHost(virtualHostsList.SelectedItem.ToString());
             }
         }
 
@@ -777,9 +756,7 @@ namespace Wamp_Server_Host_Manager
             dialog.SelectedPath = editHost_path_txtbx.Text;
             dialog.Description = "Please select the path you want " + editHost_name_txtbx.Text + " to be hosted in.";
 
-            DialogResult result = dialog.ShowDialog();
-
-            if (result == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 string foldername = dialog.SelectedPath;
 
